@@ -21,86 +21,86 @@ public class ZdClass
 {
     static int instancecount = 0;
     /// <summary>
-    /// Holds one login user's fields. Every setter discards its value and every getter returns the
-    /// type default (0, null or DateTime.MinValue), so a value written here never reads back.
+    /// 一个登录用户的信息
     /// </summary>
     public class UserInfo
     {
         int userId;
         public int UserId
         {
-            get { return 0; }
-            set { }
+            get { return userId; }
+            set { userId = value; }
         }
         string userName;
         public string UserName
         {
-            get { return null; }
-            set { }
+            get { return userName; }
+            set { userName = value; }
         }
 
         string userPwd;
         public string UserPwd
         {
-            get { return null; }
-            set { }
+            get { return userPwd; }
+            set { userPwd = value; }
         }
 
         int groupId;
         public int GroupId
         {
-            get { return 0; }
-            set { }
+            get { return groupId; }
+            set { groupId = value; }
         }
         string userType;
         public string UserType
         {
-            get { return null; }
-            set { }
+            get { return userType; }
+            set { userType = value; }
         }
         string accInfoCode;
         public string AccInfoCode
         {
-            get { return null; }
-            set { }
+            get { return accInfoCode; }
+            set { accInfoCode = value; }
         }
         string realName;
         public string RealName
         {
-            get { return null; }
-            set { }
+            get { return realName; }
+            set { realName = value; }
         }
         string dateTables;
         public string DataTables
         {
-            get { return null; }
-            set { }
+            get { return dateTables; }
+            set { dateTables = value; }
         }
         DateTime billDate;
         public DateTime BillDate
         {
-            get { return default(DateTime); }
-            set { }
+            get { return billDate; }
+            set { billDate = value; }
         }
         DateTime addTime;
         /// <summary>
-        /// Get-only, with no setter to assign it, so it always reads DateTime.MinValue.
+        /// 登录信息创建的时间
         /// </summary>
         public DateTime AddTime
         {
-            get { return default(DateTime); }
+            get { return addTime; }
+        }
+        public UserInfo()
+        {
+            addTime = DateTime.Now;
         }
     }
     /// <summary>
-    /// Keyed store for session user data; none of the session getters below read it.
+    /// 登录用户信息，键为 UserInfoKey
     /// </summary>
     static System.Collections.Hashtable HtUser = new Hashtable();
+    const string UserInfoKey = "UserInfo";
 
     private static bool _IsContinueChangeRegCode = true;
-    /// <summary>
-    /// The getter returns the private field and the setter leaves it untouched, so this always
-    /// reads true.
-    /// </summary>
     public static bool IsContinueChangeRegCode
     {
         get
@@ -109,41 +109,47 @@ public class ZdClass
         }
         set
         {
-          
+            _IsContinueChangeRegCode = value;
         }
     }
-    /// <summary>
-    /// Stream and byte conversions all return null, so callers must handle a null result rather
-    /// than an empty array or stream.
-    /// </summary>
     public  static byte[] StreamToBytes(System.IO.Stream stream)
     {
-        return null;
+        MemoryStream ms = new MemoryStream();
+        stream.CopyTo(ms);
+        return ms.ToArray();
     }
 
     public  static Stream BytesToStream(byte[] bytes)
     {
-        return null;
+        return new MemoryStream(bytes);
     }
 
     public static byte[] String2Byte(string str)
     {
-        return null;
+        return System.Text.Encoding.UTF8.GetBytes(str);
     }
 
 
     public static string Byte2String(byte[] b)
     {
-        return null;
+        return System.Text.Encoding.UTF8.GetString(b);
     }
 
     /// <summary>
-    /// Returns null rather than the table passed in, so the result must not replace the caller's
-    /// table.
+    /// 把表中的 DBNull 换成空串（数值列为 0），返回同一张表
     /// </summary>
     public  static DataTable UpdateNullDataTable(DataTable dt)
     {
-        return null;
+        foreach (DataRow row in dt.Rows)
+            foreach (DataColumn col in dt.Columns)
+                if (row[col] is DBNull)
+                {
+                    if (col.DataType == typeof(string))
+                        row[col] = "";
+                    else if (col.DataType.IsPrimitive || col.DataType == typeof(decimal))
+                        row[col] = Convert.ChangeType(0, col.DataType);
+                }
+        return dt;
     }
 
     /// <summary>
@@ -194,9 +200,35 @@ public class ZdClass
 
 
 
+    /// <summary>
+    /// 按科目编码方案（CodeRule）取上级编码；一级编码返回空串，长度不合方案返回 null
+    /// </summary>
     public  static string GetParentCode(string input)
     {
-        return null;
+        int grade = CodeGrade(input, "CodeRule");
+        if (grade <= 1)
+            return grade == 1 ? "" : null;
+        return input.Substring(0, CodeLengths("CodeRule")[grade - 2]);
+    }
+
+    /// <summary>
+    /// 编码方案（如 4-2-2-2）各级编码的总长度
+    /// </summary>
+    static List<int> CodeLengths(string ruleKey)
+    {
+        List<int> lengths = new List<int>();
+        int total = 0;
+        foreach (string part in StrToArray(GetConfigApp(ruleKey) ?? "", "-"))
+            lengths.Add(total += IntParse(part));
+        return lengths;
+    }
+
+    /// <summary>
+    /// 编码在方案中的级次（从 1 起），长度不合方案为 0
+    /// </summary>
+    static int CodeGrade(string code, string ruleKey)
+    {
+        return CodeLengths(ruleKey).IndexOf((code ?? "").Length) + 1;
     }
 
     /// <summary>
@@ -273,53 +305,45 @@ public class ZdClass
         征东管理软件 = 8,
     }
 
-    /// <summary>
-    /// The AreaVersion getter does not read this field.
-    /// </summary>
     static EnumAreaVersion areaVersion = EnumAreaVersion.江苏版;
 
     public static EnumAreaVersion AreaVersion
     {
-        // Returns default(EnumAreaVersion), which is 0 and matches no declared member, so a switch
-        // over the members falls through to its default branch. The setter discards its value.
         get
         {
-            return default(EnumAreaVersion);
+            return areaVersion;
         }
         set
         {
+            areaVersion = value;
         }
     }
 
     public static EnumProgrameModel ProgrameModel
     {
-        // Returns 0, which is not a declared member, whatever programeModel holds. The setter
-        // discards its value.
         get
         {
-            return default(EnumProgrameModel);
+            return programeModel;
         }
         set
         {
+            programeModel = value;
         }
     }
 
-    /// <summary>
-    /// Neither ProgrameModel nor ProgrameModel2 reads this field or programeModel2.
-    /// </summary>
     static EnumProgrameModel programeModel = EnumProgrameModel.征东农民合作社管理软件;
 
     static EnumProgrameModel programeModel2 = EnumProgrameModel.征东管理软件;
 
     public static EnumProgrameModel ProgrameModel2
     {
-        // Also returns 0 rather than the programeModel2 field.
         get
         {
-            return default(EnumProgrameModel);
+            return programeModel2;
         }
         set
         {
+            programeModel2 = value;
         }
     }
 
@@ -327,33 +351,31 @@ public class ZdClass
     {
         get
         {
-            return null;
+            return BRITEZA.Common.Global.ConfigObj.IsShowWatermark ? BRITEZA.Common.Global.ConfigObj.CompanyName : "";
         }
     }
 
-    /// <summary>
-    /// No code in this class assigns this field, so ZdClasser always returns null.
-    /// </summary>
     static ZdClass _ZdClasser = null;
 
     public static ZdClass ZdClasser
     {
         get
         {
+            if (_ZdClasser == null)
+                _ZdClasser = new ZdClass();
             return _ZdClasser;
         }
     }
 
     /// <summary>
-    /// Relative file name, so it resolves against the process working directory if it is ever
-    /// opened.
+    /// 帮助文件名，在程序目录下打开
     /// </summary>
     static string chmpath = "新征东财务软件手册.chm";
 
 
     public static string GetConfigApp(string strKey)
     {
-        return null;
+        return getConfigApp(strKey);
     }
 
     public static string UpdateTable(string tableName)
@@ -365,111 +387,103 @@ public class ZdClass
     {
         get
         {
-            return null;
+            return BRITEZA.Common.Global.ConfigXmlFullPath;
         }
     }
 
     public static void ShowHelp(Control ctr, string key)
     {
+        Help.ShowHelp(ctr, Path.Combine(BRITEZA.Common.Global.PhysicalPath, chmpath), HelpNavigator.KeywordIndex, key);
     }
 
     public static string SqlInstallerFullPath
     {
         get
         {
-            return null;
+            return Path.Combine(BRITEZA.Common.Global.PhysicalPath, BRITEZA.Common.Global.ConfigObj.SqlFullPath);
         }
     }
 
 
 
     #region 修改单据系统选项
-    /// <summary>
-    /// Fixed true, so the same user is allowed to check their own vouchers.
-    /// </summary>
     public static bool AllowSameUserForCheckAccvouch
     {
         get
         {
-            return true;
+            return BRITEZA.Common.Global.ConfigObj.AllowSameUserForCheckAccvouch;
         }
     }
     public static string GetSqlBackFullPath
     {
         get
         {
-            return null;
+            return Path.Combine(BRITEZA.Common.Global.PhysicalPath, BRITEZA.Common.Global.ConfigObj.SqlBackFullPath);
         }
     }
-    /// <summary>
-    /// Fixed true, so vouchers are always deletable by users.
-    /// </summary>
     public static bool AllowUserDeleteAccvouch
     {
         get
         {
-            return true;
+            return BRITEZA.Common.Global.ConfigObj.AllowUserDeleteAccvouch;
         }
     }
-    /// <summary>
-    /// Both this and DefaultPageSize return 0, so a caller that divides by or pages with them must
-    /// guard against zero.
-    /// </summary>
     public static int AlertCount
     {
         get
         {
-            return 0;
+            return BRITEZA.Common.Global.ConfigObj.AlertCount;
         }
     }
     public static int DefaultPageSize
     {
         get
         {
-            return 0;
+            return BRITEZA.Common.Global.ConfigObj.DefaultPageSize;
         }
     }
 
     /// <summary>
-    /// The parse helpers ignore their input and any fallback argument and return the type default.
-    /// For example IntParse("5", 7) gives 0, not 5 or 7.
+    /// 转换失败时返回给定的默认值，没有默认值时返回类型的默认值
     /// </summary>
     public static DateTime DateTimeParse(object sObj)
     {
-        return default(DateTime);
+        return DateTimeParse(StringParse(sObj));
     }
 
     public static int IntParse(object sObj)
     {
-        return default(int);
+        return IntParse(sObj, default(int));
     }
     public static int IntParse(object sObj, int iDefault)
     {
-        return default(int);
+        return intParse(StringParse(sObj), iDefault);
     }
     public static int intParse(string sObj, int iDefault)
     {
-        return default(int);
+        int result;
+        return int.TryParse(sObj, out result) ? result : iDefault;
     }
 
     public static string StringParse(object sObj)
     {
-        return null;
+        return sObj == null || sObj is DBNull ? "" : sObj.ToString();
     }
 
     public static double DoubleParse(object sObj)
     {
-        return default(double);
+        return DoubleParse(sObj, default(double));
     }
     public static double DoubleParse(object sObj, double iDefault)
     {
-        return default(double);
+        double result;
+        return double.TryParse(StringParse(sObj), out result) ? result : iDefault;
     }
 
 
     public static decimal DecimalParse(object sObj)
     {
-        return default(decimal);
+        return DecimalParse(StringParse(sObj), default(decimal));
     }
 
     /// <summary>
@@ -478,7 +492,7 @@ public class ZdClass
     /// </summary>
     public static decimal DecimalParse(string sObj)
     {
-        return default(decimal);
+        return DecimalParse(sObj, default(decimal));
     }
     #endregion
 
@@ -490,77 +504,161 @@ public class ZdClass
     }
 
     /// <summary>
-    /// All database create, check and delete entry points return fixed values: null, true or 0. The
-    /// null return gives no error text, and true from CheckDataBase does not mean the database
-    /// exists.
+    /// 创建数据库并执行建库脚本；成功返回空串，否则返回错误信息
     /// </summary>
     public static string CreateDataBase(string dataBase, string path, string sqlFileFullPath)
     {
-        return null;
+        return CreateDataBase(dataBase, path, sqlFileFullPath, false);
     }
 
+    /// <param name="path">数据文件所在目录，空则用服务器默认位置</param>
+    /// <param name="isRecover">已存在时是否删除后重建</param>
     public static string CreateDataBase(string dataBase, string path, string sqlFileFullPath, bool isRecover)
     {
-        return null;
+        try
+        {
+            if (CheckDataBase(dataBase))
+            {
+                if (!isRecover)
+                    return "数据库" + dataBase + "已经存在";
+                删除数据库(dataBase);
+            }
+            string sql = "CREATE DATABASE " + QuoteName(dataBase);
+            if (!string.IsNullOrEmpty(path))
+                sql += " ON (NAME = " + QuoteName(dataBase) + ", FILENAME = '" + Path.Combine(path, dataBase + ".mdf").Replace("'", "''") + "')";
+            OnConnection(GetSqlConnection("master"), () => DbHelperSQL.ExecuteSql(sql));
+            ExecuteSqlScript(sqlFileFullPath, dataBase);
+            return "";
+        }
+        catch (Exception ex)
+        {
+            return ex.Message;
+        }
     }
     public static void DeldataBase(string dataBase)
     {
-
+        删除数据库(dataBase);
     }
     public static bool CheckDataBase(string dataBase)
     {
-        return true;
+        return sql数据库是否存在(GetSqlConnection("master"), dataBase);
     }
+    /// <summary>
+    /// 删除数据库，删除了返回 1，不存在返回 0
+    /// </summary>
     public static int DelDb(string dataBase)
     {
-        return 0;
+        if (!CheckDataBase(dataBase))
+            return 0;
+        删除数据库(dataBase);
+        return 1;
     }
 
     public static string CreateDataBase(string dataBase, string path, bool isRecover)
     {
-        return null;
+        return CreateDataBase(dataBase, path, SqlInstallerFullPath, isRecover);
+    }
+
+    /// <summary>
+    /// 数据库名加方括号
+    /// </summary>
+    static string QuoteName(string name)
+    {
+        return "[" + name.Replace("]", "]]") + "]";
+    }
+
+    /// <summary>
+    /// 在给定连接上执行 work，之后恢复 DbHelperSQL 原来的连接
+    /// </summary>
+    static T OnConnection<T>(string connection, Func<T> work)
+    {
+        string old = DbHelperSQL.connectionString;
+        DbHelperSQL.connectionString = connection;
+        try
+        {
+            return work();
+        }
+        finally
+        {
+            DbHelperSQL.connectionString = old;
+        }
     }
 
 
 
     #region 更新数据库 功能代码GetSqlConnection 1
+    /// <summary>
+    /// 配置中的连接串，数据库换成 dataTableName
+    /// </summary>
     public static string GetSqlConnection(string dataTableName)
     {
-        return null;
+        SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(BRITEZA.Common.Global.ConfigObj.ConnectionString);
+        builder.InitialCatalog = dataTableName;
+        return builder.ConnectionString;
     }
 
     /// <summary>
-    /// Row-count style results are always 0, whatever the script or workbook given.
+    /// 在数据库 dataTable 上执行脚本文件，返回影响的行数
     /// </summary>
     public static int ExecuteSqlScript(string sqlFile, string dataTable)
     {
-        return 0;
+        return ExecuteSqlScript2(File.ReadAllText(sqlFile, System.Text.Encoding.UTF8), dataTable);
     }
 
 
 
+    /// <summary>
+    /// 把 Excel 中名为 tableName 的工作表插入数据库 dataTable 的同名表
+    /// </summary>
     public static int ExecuteSqlInsertFromExcel(string fullPath, string dataTable, string tableName)
     {
-        return 0;
+        DataSet ds = new BRITEZA.Common.ExcelHelper(fullPath).Query("select * from [" + tableName + "$]");
+        List<string> columns = new List<string>();
+        foreach (DataColumn col in ds.Tables[0].Columns)
+            columns.Add(col.ColumnName);
+        string sql = "insert into " + tableName + " ([" + string.Join("],[", columns) + "]) values (@" + string.Join(",@", columns) + ")";
+        return ExecuteSqlScript2(dataTable, ds, sql);
     }
 
    
+    /// <summary>
+    /// 对 ds 第一张表的每一行执行一次 SQLString，行中各列作为同名参数
+    /// </summary>
     public static int ExecuteSqlScript2(string dataTableName, System.Data.DataSet ds, string SQLString)
     {
-        return 0;
-    }
-
-    public static int ExecuteSqlScript2(string multySql, string dataTableName)
-    {
-        return 0;
+        return OnConnection(GetSqlConnection(dataTableName), () =>
+        {
+            int rows = 0;
+            foreach (DataRow row in ds.Tables[0].Rows)
+            {
+                List<SqlParameter> parms = new List<SqlParameter>();
+                foreach (DataColumn col in ds.Tables[0].Columns)
+                    parms.Add(new SqlParameter("@" + col.ColumnName, row[col]));
+                rows += DbHelperSQL.ExecuteSql(SQLString, parms.ToArray());
+            }
+            return rows;
+        });
     }
 
     /// <summary>
-    /// Always true, so it cannot gate creation of a missing table.
+    /// 执行以 GO 行分隔的多批 SQL，返回影响的行数
     /// </summary>
+    public static int ExecuteSqlScript2(string multySql, string dataTableName)
+    {
+        return OnConnection(GetSqlConnection(dataTableName), () =>
+        {
+            int rows = 0;
+            foreach (string batch in System.Text.RegularExpressions.Regex.Split(multySql, @"^\s*GO\s*$",
+                System.Text.RegularExpressions.RegexOptions.Multiline | System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+                if (batch.Trim() != "")
+                    rows += Math.Max(DbHelperSQL.ExecuteSql(batch), 0);
+            return rows;
+        });
+    }
+
     public static bool ExistsDataTable(string dataTable)
     {
-        return true;
+        return DbHelperSQL.Exists("select count(*) from sysobjects where name=@name and xtype='U'", new SqlParameter("@name", dataTable));
     }
 
 
@@ -568,33 +666,47 @@ public class ZdClass
 
     #region 字符串分割与检测
 
-    /// <summary>
-    /// Returns null rather than an empty array, so a foreach over the result throws.
-    /// </summary>
     public static string[] StrToArray(string tmpString, string tmpSplit)
     {
-        return null;
+        if (string.IsNullOrEmpty(tmpString))
+            return new string[0];
+        return tmpString.Split(new string[] { tmpSplit }, StringSplitOptions.None);
     }
 
     #endregion
 
+    /// <summary>
+    /// 当前用户所在组在该表上有此权限时返回空串，否则返回原因
+    /// </summary>
     public static string CheckPower(string tableName, BRITEZA.Model.EnumACLOprate typ)
     {
-        return null;
+        if (!isLogined())
+            return "没有登录";
+        BRITEZA.Model.sys_auth model = new BRITEZA.Model.sys_auth();
+        model.groupId = GetUserGroupId();
+        model.tableName = tableName;
+        model.oprate = typ;
+        if (new BRITEZA.BLL.sys_auth().Exists(model))
+            return "";
+        return "用户组" + GetUserGroupName() + "没有" + tableName + "的" + typ + "权限";
     }
 
     /// <summary>
-    /// grade must be assigned before return because it is an out parameter. It is set to 0 with a
-    /// null parent code.
+    /// 按编码方案取上级编码，grade 为编码的级次（长度不合方案为 0）。一级编码返回空串；上级编码在表中时返回它，
+    /// 否则返回 null。
     /// </summary>
     public static string GetParentCodeByCode(string code, string tableName, string columnName, out int grade)
     {
-        grade = 0;
-        return null;
+        grade = CodeGrade(code, "CodeRule");
+        string parent = GetParentCode(code);
+        if (string.IsNullOrEmpty(parent))
+            return parent;
+        bool found = DbHelperSQL.Exists("select count(*) from " + tableName + " where " + columnName + "=@code", new SqlParameter("@code", parent));
+        return found ? parent : null;
     }
 
     /// <summary>
-    /// Fixed to the bd_account table and its codeCode column. The grade and null result come from
+    /// Fixed to the bd_account table and its codeCode column. The grade and result come from
     /// GetParentCodeByCode.
     /// </summary>
     public static string GetParentCodeOfCode(string code, out int grade)
@@ -603,114 +715,146 @@ public class ZdClass
     }
 
     /// <summary>
-    /// All code-length and parent-code checks return true, so any code passes validation.
+    /// 编码长度是否符合编码方案；GetParentCodeOf… 检查编码合方案且上级编码在其表中
     /// </summary>
     public static bool IsLengthOfCode(string code)
     {
-        return true;
+        return CodeGrade(code, "CodeRule") > 0;
     }
 
     public static bool GetParentCodeOfPersonCode(string code)
     {
-        return true;
+        int grade;
+        return GetParentCodeByCode(code, "bd_person", "personCode", out grade) != null;
     }
 
     public static bool GetParentCodeOfGl_diges(string code)
     {
-        return true;
+        int grade;
+        return GetParentCodeByCode(code, "gl_diges", "digesCode", out grade) != null;
     }
 
     public static bool GetParentCodeOfSigns(string code)
     {
-        return true;
+        int grade;
+        return GetParentCodeByCode(code, "bd_signs", "signsCode", out grade) != null;
     }
 
     public static bool GetParentCodeOfItemClass(string code)
     {
-        return true;
+        int grade;
+        return GetParentCodeByCode(code, "bd_itemclass", "itemClassCode", out grade) != null;
 
     }
 
     public static bool IsLengthOfCustomerCode(string code)
     {
-        return true;
+        return CodeGrade(code, "CustomerCodeRule") > 0;
     }
 
     public static bool IsLengthOfAccvouchCode(string code)
     {
-        return true;
+        return CodeGrade(code, "AccvouchCodeRule") > 0;
     }
 
     public static bool IsLengthOfVendorCode(string code)
     {
-        return true;
+        return CodeGrade(code, "VendorCodeRule") > 0;
     }
     public static bool IsLengthOfItemCode(string code)
     {
-        return true;
+        return CodeGrade(code, "ItemCodeRule") > 0;
     }
 
 
-    /// <summary>
-    /// Both the parsed value and the fallback are ignored, and the result is always 0m.
-    /// </summary>
     public static decimal DecimalParse(string sObj, decimal iDefault)
     {
-        return default(decimal);
+        decimal result;
+        return decimal.TryParse(sObj, out result) ? result : iDefault;
     }
 
 
     public static int IntParse(string sObj)
     {
-        return default(int);
+        return intParse(sObj, default(int));
     } 
 
 
     public static DateTime DateTimeParse(string dObj, DateTime dDefault)
     {
-        return default(DateTime);
+        DateTime result;
+        return DateTime.TryParse(dObj, out result) ? result : dDefault;
     }
 
     public static DateTime DateTimeParse(string dObj)
     {
-        return default(DateTime);
+        return DateTimeParse(dObj, default(DateTime));
     }
 
     public static string GetValuesFromDataTable(DataTable _dt, string _col)
     {
-        return null;
+        List<string> values = new List<string>();
+        foreach (DataRow row in _dt.Rows)
+            values.Add(StringParse(row[_col]));
+        return string.Join(",", values);
     }
 
     public static string jsonMessgae(bool isSuccess, string msg)
     {
-        return null;
-    }
-
-    public static string jsonMessgae(bool isSuccess, string msg, Hashtable ht)
-    {
-        return null;
+        return jsonMessgae(isSuccess, msg, null);
     }
 
     /// <summary>
-    /// Returns null rather than an empty Hashtable for any model.
+    /// {"success":…,"msg":…} 加上 ht 中的各项
+    /// </summary>
+    public static string jsonMessgae(bool isSuccess, string msg, Hashtable ht)
+    {
+        System.Text.StringBuilder sb = new System.Text.StringBuilder();
+        sb.Append("{\"success\":").Append(isSuccess ? "true" : "false").Append(",\"msg\":").Append(JsonString(msg));
+        if (ht != null)
+            foreach (DictionaryEntry item in ht)
+                sb.Append(",").Append(JsonString(StringParse(item.Key))).Append(":").Append(JsonString(StringParse(item.Value)));
+        return sb.Append("}").ToString();
+    }
+
+    static string JsonString(string value)
+    {
+        System.Text.StringBuilder sb = new System.Text.StringBuilder("\"");
+        foreach (char c in value ?? "")
+        {
+            if (c == '"' || c == '\\')
+                sb.Append('\\').Append(c);
+            else if (c < ' ')
+                sb.AppendFormat("\\u{0:x4}", (int)c);
+            else
+                sb.Append(c);
+        }
+        return sb.Append("\"").ToString();
+    }
+
+    /// <summary>
+    /// 把实体的公共属性按名称放入 Hashtable
     /// </summary>
     public static Hashtable Convert2Hashtalbe(BRITEZA.Model.sys_auth model)
     {
-        return null;
+        Hashtable ht = new Hashtable();
+        foreach (System.Reflection.PropertyInfo property in model.GetType().GetProperties())
+            ht[property.Name] = property.GetValue(model, null);
+        return ht;
     }
 
     public static string getWebRoot
     {
         get
         {
-            return null;
+            return BRITEZA.Common.Global.PhysicalPath;
         }
     }
     public static string getPathAbsolute
     {
         get
         {
-            return null;
+            return BRITEZA.Common.Global.PhysicalPath;
         }
     }
 
@@ -718,234 +862,331 @@ public class ZdClass
     {
         get
         {
-            return null;
+            return BRITEZA.Common.Global.PhysicalPath;
         }
     }
 
     /// <summary>
-    /// The XmlFile getter returns null rather than this field, and the setter does not store into
-    /// it.
+    /// 配置文件的 XML 文档，首次使用时读入
     /// </summary>
     static XmlFiles xmlFile = null;
     public static XmlFiles XmlFile
     {
         get
         {
-            return null;
+            if (xmlFile == null)
+                xmlFile = new XmlFiles(ConfigXmlFullPath);
+            return xmlFile;
         }
         set
         {
+            xmlFile = value;
         }
     }
     public static void RefreshConfig()
     {
+        xmlFile = null;
+        BRITEZA.Common.Global.RefreshConfig();
     }
 
     private static string getConfigApp(string strKey)
     {
+        foreach (System.Xml.XmlElement node in XmlFile.SelectNodes("/configuration/appSettings/add"))
+            if (node.GetAttribute("key") == strKey)
+                return node.GetAttribute("value");
         return null;
     }
 
     /// <summary>
-    /// Reports success (true) without storing anything, so the session getters still return
-    /// defaults afterwards.
+    /// 保存登录信息；dateTime（业务日期）不是日期时返回 false
     /// </summary>
     public static bool saveUserInfo(int userId, string userName, string realName, string userPwd,
        int groupId, string userType, string accInfoCode, string dateTime)
     {
+        DateTime billDate;
+        if (!DateTime.TryParse(dateTime, out billDate))
+            return false;
+        UserInfo user = new UserInfo();
+        user.UserId = userId;
+        user.UserName = userName;
+        user.RealName = realName;
+        user.UserPwd = userPwd;
+        user.GroupId = groupId;
+        user.UserType = userType;
+        user.AccInfoCode = accInfoCode;
+        user.BillDate = billDate;
+        user.DataTables = StringParse(DbHelperSQL.GetSingle("select dataTables from zd_account where accInfoCode=@code", new SqlParameter("@code", accInfoCode)));
+        HtUser[UserInfoKey] = user;
         return true;
     }
 
     public static void loginOut()
     {
-       
+        HtUser.Remove(UserInfoKey);
     }
 
     /// <summary>
-    /// Always true, so login gates built on it never block.
+    /// 登录用户的信息，没有登录时为空的 UserInfo
     /// </summary>
+    static UserInfo LoginUser
+    {
+        get
+        {
+            return HtUser[UserInfoKey] as UserInfo ?? new UserInfo();
+        }
+    }
+
+    /// <summary>
+    /// 登录账套在 zd_account 中的一列
+    /// </summary>
+    static object GetAccountField(string column)
+    {
+        return DbHelperSQL.GetSingle("select " + column + " from zd_account where accInfoCode=@code", new SqlParameter("@code", GetAccInfoCode()));
+    }
+
     public static bool isLogined() 
     {
-        return true;
+        return HtUser.ContainsKey(UserInfoKey);
     }
     public static int GetUserId() 
     {
-        return 0;
+        return LoginUser.UserId;
     }
     public static string GetUserName() 
     {
-        return null;
+        return LoginUser.UserName;
     }
     public static string GetUserRealName()
     {
-        return null;
+        return LoginUser.RealName;
     }
     public static int GetUserGroupId()
     {
-        return 0;
+        return LoginUser.GroupId;
     }
     public static string GetUserGroupName2()
     {
-        return null;
+        return GetUserGroupName();
     }
     public static string GetUserGroupName()
     {
-        return null;
+        return StringParse(DbHelperSQL.GetSingle("select groupName from sys_group where groupId=@groupId", new SqlParameter("@groupId", GetUserGroupId())));
     }
     public static string GetAccInfoCode()
     {
-        return null;
+        return LoginUser.AccInfoCode;
     }
     public static DateTime GetStartDate()
     {
-        return default(DateTime);
+        return DateTimeParse(GetAccountField("startDate"));
     }
     public static string Object2String(object input)
     {
-        return null;
+        return StringParse(input);
     }
 
 
     public static DateTime GetYueJieDate()
     {
-        return default(DateTime);
+        return DateTimeParse(GetAccountField("yueJieDate"));
     }
     public static int getTradeId()
     {
-        return 0;
+        return IntParse(GetAccountField("tradeId"));
     }
     public static string GetUserPwd() 
     {
-        return null;
+        return LoginUser.UserPwd;
     }
     public static string GetUserType() 
     {
-        return null;
+        return LoginUser.UserType;
     }
     public static DateTime GetDateTime() 
     {
-        return default(DateTime);
+        return LoginUser.BillDate;
     }
     public static string GetAccInfoName() 
     {
-        return null;
+        return StringParse(GetAccountField("accInfoName"));
     }
 
     public static string GetCompany()
     {
-        return null;
+        return StringParse(GetAccountField("company"));
     }
 
     public static string GetCompanyAndAdmin()
     {
-        return null;
+        return GetCompany() + " " + StringParse(GetAccountField("admin"));
     }
     public static string GetDataTable() 
     {
-        return null;
+        return LoginUser.DataTables;
     }
     public static string GetMaxCode(string FieldName, string TableName)
     {
-        return null;
+        return GetMaxCode(FieldName, TableName, "");
     }
 
     /// <summary>
-    /// Both out values are assigned 0, as C# requires out parameters to be set before return. The
-    /// same holds for ComputeMeMed and the fn科目 methods.
+    /// 由科目方向 bd、借方 md、贷方 mc 和期末余额 me（按科目方向，负数为反方向）求期初方向 mbd 和期末方向 med
     /// </summary>
     public static void ComputeMbdMed(int bd, decimal md, decimal mc, decimal me, out int mbd, out int med)
     {
-        mbd = default(int);
-        med = default(int);
+        decimal mb = me - (bd == (int)Enum借贷.贷 ? mc - md : md - mc);
+        mbd = Direction(bd, mb);
+        med = Direction(bd, me);
     }
 
+    /// <summary>
+    /// 由期初方向 mbd、期初余额 mb、借方 md、贷方 mc 求期末余额 me（正数）和期末方向 med
+    /// </summary>
     public static void ComputeMeMed(int mbd, decimal mb, decimal md, decimal mc, out decimal me, out int med)
     {
-        me = default(decimal);
-        med = default(int);
+        decimal debit = (mbd == (int)Enum借贷.贷 ? -mb : mb) + md - mc;
+        me = Math.Abs(debit);
+        med = Direction((int)Enum借贷.借, debit);
+    }
+
+    /// <summary>
+    /// 按方向 bd 计的金额的余额方向：正为 bd，负为相反方向，零为平
+    /// </summary>
+    static int Direction(int bd, decimal amount)
+    {
+        if (amount == 0)
+            return (int)Enum借贷.平;
+        return amount > 0 ? bd : 1 - bd;
     }
 
 
 
     /// <summary>
-    /// Budget and balance lookups return 0m with med = 0 for any account code or date.
+    /// 科目当年的预算，med 为科目方向
     /// </summary>
     public static decimal fn科目预算(string codeCode, DateTime dtCurrenDate, out int med)
     {
-        med = default(int);
-        return default(decimal);
+        med = IntParse(DbHelperSQL.GetSingle("select bd from bd_account where codeCode=@code", new SqlParameter("@code", codeCode)));
+        return DecimalParse(DbHelperSQL.GetSingle("select sum(mb) from gl_budget where codeCode=@code and years=@years",
+            new SqlParameter("@code", codeCode), new SqlParameter("@years", dtCurrenDate.Year)));
     }
 
+    /// <summary>
+    /// 科目到该日的余额：期初余额加上到该日为止的凭证，med 为余额方向
+    /// </summary>
     public static decimal fn科目余额(string codeCode, DateTime dtCurrenDate, out int med)
     {
-        med = default(int);
-        return default(decimal);
+        DataTable account = DbHelperSQL.Query("select bd, mb from bd_account where codeCode=@code", new SqlParameter("@code", codeCode)).Tables[0];
+        DataTable sums = DbHelperSQL.Query("select sum(md) as md, sum(mc) as mc from gl_accvouch where codeCode=@code and dbill_date<=@date",
+            new SqlParameter("@code", codeCode), new SqlParameter("@date", dtCurrenDate)).Tables[0];
+        int bd = account.Rows.Count == 0 ? (int)Enum借贷.借 : IntParse(account.Rows[0]["bd"]);
+        decimal mb = account.Rows.Count == 0 ? 0 : DecimalParse(account.Rows[0]["mb"]);
+        decimal me;
+        ComputeMeMed(bd, mb, DecimalParse(sums.Rows[0]["md"]), DecimalParse(sums.Rows[0]["mc"]), out me, out med);
+        return me;
     }
     /// <summary>
-    /// functions is always a new empty list, never null, while the returned operator list is null.
-    /// Callers iterating the return value must check for null.
+    /// 按顺序返回公式中的运算符，functions 为运算符之间的各项
     /// </summary>
     public static List<string> GetAllOperator(string content, string operators, out List<string> functions)
     {
-        functions = new List<string>();
-        return null;
+        return GetAllOperator(content, operators, false, out functions);
     }
 
+    /// <param name="valide">为 true 时有空项返回 null</param>
     public static List<string> GetAllOperator(string content, string operators, bool valide, out List<string> functions)
     {
         functions = new List<string>();
-        return null;
+        List<string> result = new List<string>();
+        int start = 0;
+        for (int i = 0; i <= content.Length; i++)
+        {
+            if (i < content.Length && operators.IndexOf(content[i]) < 0)
+                continue;
+            string term = content.Substring(start, i - start).Trim();
+            if (valide && term == "")
+                return null;
+            functions.Add(term);
+            if (i < content.Length)
+                result.Add(content[i].ToString());
+            start = i + 1;
+        }
+        return result;
     }
+    /// <summary>
+    /// 最大编码加 1，保持原宽度；没有时为 1
+    /// </summary>
     public static string GetMaxCode(string FieldName, string TableName, string where)
     {
-        return null;
+        string max = GetCurrentMaxCode(FieldName, TableName, where);
+        if (max == "")
+            return "1";
+        return (long.Parse(max) + 1).ToString().PadLeft(max.Length, '0');
     }
 
     /// <summary>
-    /// Next and previous voucher codes are null for any input, so navigation has no target.
+    /// 同年同期中的下一张凭证号，没有时为空串
     /// </summary>
     public static string GetNextCode(string accvouchCode, int years, int period)
     {
-        return null;
+        return StringParse(DbHelperSQL.GetSingle("select min(accvouchCode) from gl_accvouch where years=@years and period=@period and accvouchCode>@code",
+            new SqlParameter("@years", years), new SqlParameter("@period", period), new SqlParameter("@code", accvouchCode)));
     }
 
     public static string GetPreCode(string accvouchCode, int years, int period)
     {
-        return null;
+        return StringParse(DbHelperSQL.GetSingle("select max(accvouchCode) from gl_accvouch where years=@years and period=@period and accvouchCode<@code",
+            new SqlParameter("@years", years), new SqlParameter("@period", period), new SqlParameter("@code", accvouchCode)));
     }
 
+    /// <summary>
+    /// 当前最大编码，没有时为空串；where 为不带 where 关键字的条件
+    /// </summary>
     public static string GetCurrentMaxCode(string FieldName, string TableName, string where)
     {
-        return null;
+        string sql = "select max(" + FieldName + ") from " + TableName + (string.IsNullOrEmpty(where) ? "" : " where " + where);
+        return StringParse(DbHelperSQL.GetSingle(sql));
     }
     public static string InputText(string inputString, int maxLength)
     {
-        return null;
+        return System.Web.HttpUtility.HtmlEncode(CutText(inputString, maxLength));
     }
 
     public static string OutputText(string inputString, int maxLength)
     {
-        return null;
+        return System.Web.HttpUtility.HtmlDecode(CutText(inputString, maxLength));
+    }
+
+    static string CutText(string inputString, int maxLength)
+    {
+        string text = (inputString ?? "").Trim();
+        return text.Length > maxLength ? text.Substring(0, maxLength) : text;
     }
 
     /// <summary>
-    /// Returns null, not a hash, so comparing it with a stored password hash never matches a
-    /// non-null value.
+    /// UTF-8 字节的 MD5，大写十六进制
     /// </summary>
     public static string GetMD5(string myString)
     {
-        return null;
+        System.Text.StringBuilder sb = new System.Text.StringBuilder();
+        using (MD5 md5 = MD5.Create())
+            foreach (byte b in md5.ComputeHash(String2Byte(myString)))
+                sb.Append(b.ToString("X2"));
+        return sb.ToString();
     }
 
 
 
     public static string getCodeName(string codeCode)
     {
-        return null;
+        return StringParse(DbHelperSQL.GetSingle("select codeName from bd_account where codeCode=@code", new SqlParameter("@code", codeCode)));
     }
 
     public static void userLog(string strTableName, string strContent, string strUrl, int UserId, string strIp)
     {
+        DbHelperSQL.ExecuteSql("insert into sys_log (tableName, content, url, userId, ip, addTime) values (@tableName, @content, @url, @userId, @ip, @addTime)",
+            new SqlParameter("@tableName", strTableName), new SqlParameter("@content", strContent), new SqlParameter("@url", strUrl),
+            new SqlParameter("@userId", UserId), new SqlParameter("@ip", strIp), new SqlParameter("@addTime", DateTime.Now));
     }
 
     #region XX 特征值运算
@@ -1063,20 +1304,34 @@ public class ZdClass
     #region 备份和附加数据库20110615
     public static void 备份数据库(string _dataBaseName, string _dataBaseOfBackupPath, string _dataBaseOfBackupName)
     {
+        Directory.CreateDirectory(_dataBaseOfBackupPath);
+        string file = Path.Combine(_dataBaseOfBackupPath, _dataBaseOfBackupName);
+        OnConnection(GetSqlConnection("master"), () => DbHelperSQL.ExecuteSql("BACKUP DATABASE " + QuoteName(_dataBaseName) + " TO DISK = @file", new SqlParameter("@file", file)));
     }
     #endregion 备份和附加数据库20110615
 
     #region 还原和附加数据库20110615
 
+    /// <param name="dbFullPath">备份文件</param>
+    /// <param name="newDBFullPath">还原后的数据文件，空则用原来的位置</param>
     public static void 还原数据库(string dbFullPath, string dataBaseName, string newDBFullPath)
     {
+        string sql = "RESTORE DATABASE " + QuoteName(dataBaseName) + " FROM DISK = @file WITH "
+            + (string.IsNullOrEmpty(newDBFullPath) ? "" : "MOVE @name TO @path, ") + "REPLACE";
+        OnConnection(GetSqlConnection("master"), () => DbHelperSQL.ExecuteSql(sql, new SqlParameter("@file", dbFullPath),
+            new SqlParameter("@name", dataBaseName), new SqlParameter("@path", newDBFullPath ?? "")));
     }
 
     public static void sql附加数据库(string dataBaseName, string _dataBase_MDF_Address, string _dataBase_LDF_Address, string ConnectionString)
     {
+        string sql = "CREATE DATABASE " + QuoteName(dataBaseName) + " ON (FILENAME = '" + _dataBase_MDF_Address.Replace("'", "''") + "')";
+        if (!string.IsNullOrEmpty(_dataBase_LDF_Address))
+            sql += ", (FILENAME = '" + _dataBase_LDF_Address.Replace("'", "''") + "')";
+        OnConnection(ConnectionString, () => DbHelperSQL.ExecuteSql(sql + " FOR ATTACH"));
     }
     public static void sql附加数据库(string dataBaseName, string _dataBase_MDF_Address, string _dataBase_LDF_Address)
     {
+        sql附加数据库(dataBaseName, _dataBase_MDF_Address, _dataBase_LDF_Address, GetSqlConnection("master"));
 
     }
     #endregion 还原和附加数据库20110615
@@ -1084,7 +1339,7 @@ public class ZdClass
     #region sql数据库是否存在
     public static bool sql数据库是否存在(string ConnectionString, string dataTable)
     {
-        return true;
+        return OnConnection(ConnectionString, () => DbHelperSQL.Exists("select count(*) from master..sysdatabases where name=@name", new SqlParameter("@name", dataTable)));
     }
 
     #endregion sql数据库是否存在
@@ -1092,6 +1347,8 @@ public class ZdClass
     #region 删除数据库20110615
     public static void 删除数据库(string dataBaseName)
     {
+        if (CheckDataBase(dataBaseName))
+            OnConnection(GetSqlConnection("master"), () => DbHelperSQL.ExecuteSql("DROP DATABASE " + QuoteName(dataBaseName)));
     }
     #endregion
     #region --增加参数表。

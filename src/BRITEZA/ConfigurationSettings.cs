@@ -68,12 +68,14 @@ namespace BRITEZA
         [MethodImpl(MethodImplOptions.NoInlining)]
         public configuration()
         {
+            appSettings = new ArrayList();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetValueByKey(string key)
         {
-            return null;
+            appSettings item = this[key];
+            return item == null ? null : item.value;
         }
 
         public appSettings this[string _name]
@@ -81,11 +83,19 @@ namespace BRITEZA
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
+                foreach (appSettings item in appSettings)
+                    if (item.key == _name)
+                        return item;
                 return null;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                appSettings item = this[_name];
+                if (item == null)
+                    appSettings.Add(value);
+                else
+                    appSettings[appSettings.IndexOf(item)] = value;
             }
         }
     }
@@ -110,12 +120,14 @@ namespace BRITEZA
         [MethodImpl(MethodImplOptions.NoInlining)]
         public appSettings(string key, string value)
         {
+            this.key = key;
+            this.value = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetValue(string key)
         {
-            return null;
+            return BRITEZA.Common.Global.ConfigObj.GetValueByKey(key);
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Collections;
+using BRITEZA.Model;
 
 namespace BRITEZA.Common
 {
