@@ -3,12 +3,12 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Collections;
 using BRITEZA.Model;
+using NTKey;
 
 namespace BRITEZA.Common
 {
     /// <summary>
-    /// Every check method here returns true and every reader returns null or zero, so no path in
-    /// this class ever rejects a start or a login.
+    /// 加密狗检测：找狗、登录、读出识别码和许可数并校验，失败时提示原因
     /// </summary>
     public class DongleGuard
     {
@@ -40,9 +40,6 @@ namespace BRITEZA.Common
         private static int[] nKeyNum = new int[0];
         //判断DLL是否被修改
         static string DLLMD5 = "AB35AD871A30469E6A861518A35CF272";
-        /// <summary>
-        /// Never assigned here; the ZdClasser getter returns null rather than this field.
-        /// </summary>
         private static DongleGuard _ZdClasser;
         /// <summary>
         /// 调用时内部使用的静态属性
@@ -51,7 +48,9 @@ namespace BRITEZA.Common
         {
             get
             {
-                return null;
+                if (_ZdClasser == null)
+                    _ZdClasser = new DongleGuard();
+                return _ZdClasser;
             }
         }
         private static int test = 0;
@@ -62,7 +61,7 @@ namespace BRITEZA.Common
         /// <returns></returns>
         public static bool Check()
         {
-            return true;
+            return Check(false);
         }
         /// <summary>
         /// 检测
@@ -71,7 +70,13 @@ namespace BRITEZA.Common
         /// <returns></returns>
         public static bool Check(bool isCheckAll)
         {
-            return true;
+            if (isCheckAll && !CheckDLL())
+            {
+                ShowMessage(1, "加密狗接口文件已被修改");
+                return false;
+            }
+            int countNumber;
+            return CheckMyself(out countNumber);
         }
         /// <summary>
         /// 检测dll
@@ -79,7 +84,9 @@ namespace BRITEZA.Common
         /// <returns></returns>
         private static bool CheckDLL()
         {
-            return true;
+            using (MD5 md5 = MD5.Create())
+            using (System.IO.FileStream file = System.IO.File.OpenRead(typeof(NTKeyApi).Assembly.Location))
+                return BitConverter.ToString(md5.ComputeHash(file)).Replace("-", "") == DLLMD5;
         }
         /// <summary>
         /// 检测狗是否正确
@@ -88,7 +95,7 @@ namespace BRITEZA.Common
         /// <returns></returns>
         private static bool CheckLockDog(string str识别码)
         {
-            return true;
+            return str识别码 != null && str识别码.Length == md5Length && str识别码 == ZdClass.GetMD5(Global.ConfigObj.CompanyName);
         }
         /// <summary>
         /// 判断登录次数
@@ -96,15 +103,22 @@ namespace BRITEZA.Common
         /// <returns></returns>
         private static bool CheckLogin(string NTpassword)
         {
+            for (int i = 0; i < nKeyNum.Length; i++)
+            {
+                Rtn = NTKeyApi.NTLogin(NTHandle[i], NTpassword);
+                int startIndex;
+                if (Rtn < 0 || Rtn > GetHsSize(i, out startIndex))
+                    return false;
+            }
             return true;
         }
         /// <summary>
-        /// Passes every licence value, including zero and negative ones.
+        /// 许可数须大于 0
         /// </summary>
         private static bool CheckLicense(
             int license)
         {
-            return true;
+            return license > 0;
         }
         /// <summary>
         /// 检测加密锁是否正常,返回已经登录的人数
@@ -114,6 +128,39 @@ namespace BRITEZA.Common
         public static bool CheckMyself(out int CountNumber)
         {
             CountNumber = 0;
+            int found;
+            Rtn = NTKeyApi.NTFindAll(NTHandleTest, out found);
+            if (Rtn != 0 || found == 0)
+            {
+                ShowMessage(Rtn, "没有找到加密狗，请插上加密狗");
+                return false;
+            }
+            nKeyNum = new int[found];
+            for (int i = 0; i < found; i++)
+            {
+                nKeyNum[i] = i;
+                NTHandle[i] = NTHandleTest[i];
+                byte[] content = NTReadContent(NTHandle[i], 0, md5Length + 4);
+                if (content == null)
+                {
+                    ShowMessage(Rtn, "读取加密狗失败");
+                    return false;
+                }
+                DogInfos.识别码 = Decrypt3DES(NTHandle[i], content);
+                DogInfos.License = BitConverter.ToInt32(content, md5Length);
+                if (!CheckLockDog(DogInfos.识别码) || !CheckLicense(DogInfos.License))
+                {
+                    ShowMessage(1, "加密狗不正确");
+                    return false;
+                }
+                SetHsSize(i, DogInfos.License);
+            }
+            if (!CheckLogin(str1))
+            {
+                ShowMessage(1, "登录人数已经超过加密狗允许的数量");
+                return false;
+            }
+            CountNumber = Rtn;
             return true;
         }
         /// <summary>
@@ -123,7 +170,7 @@ namespace BRITEZA.Common
         /// <returns></returns>
         private static string ConvertoByteToString(Byte[] b)
         {
-            return null;
+            return System.Text.Encoding.ASCII.GetString(b).TrimEnd('\0');
         }
         /// <summary>
         /// 加密狗解密(从加密狗里读取数据)
@@ -133,7 +180,9 @@ namespace BRITEZA.Common
         /// <returns></returns>
         private static string Decrypt3DES(int handle, Byte[] pBuffer)
         {
-            return null;
+            byte[] output = new byte[md5Length];
+            Rtn = NTKeyApi.NT3DESDecrypt(handle, des密钥, iv, pBuffer, output);
+            return Rtn == 0 ? ConvertoByteToString(output) : null;
         }
         /// <summary>
         /// 读取加密狗 从指定的Address地址开始，读取到指定的长度
@@ -144,7 +193,9 @@ namespace BRITEZA.Common
         /// <returns></returns>
         private static byte[] NTReadContent(int handle, int address, int length)
         {
-            return null;
+            byte[] buffer = new byte[length];
+            Rtn = NTKeyApi.NTRead(handle, address, length, buffer);
+            return Rtn == 0 ? buffer : null;
         }
         /// <summary>
         /// 声明数组长度
@@ -152,7 +203,9 @@ namespace BRITEZA.Common
         /// <param name="i"></param>
         /// <param name="size"></param>
         private static void SetHsSize(int i, int size)
-        { }
+        {
+            HsSize[i] = size;
+        }
 
         /// <summary>
         /// 获取最大的位数
@@ -162,7 +215,9 @@ namespace BRITEZA.Common
         private static int GetHsSize(int i, out int startIndex)
         {
             startIndex = 0;
-            return 0;
+            for (int j = 0; j < i; j++)
+                startIndex += HsSize.ContainsKey(j) ? (int)HsSize[j] : 0;
+            return HsSize.ContainsKey(i) ? (int)HsSize[i] : 0;
         }
         /// <summary>
         /// 消息类别
@@ -171,6 +226,10 @@ namespace BRITEZA.Common
         /// <param name="s"></param>
         private static void ShowMessage(int i, string s)
         {
+            if (i == 0)
+                Msg.Alert(null, s);
+            else
+                Msg.Error(null, s + "（错误码 " + i + "）");
         }
         #endregion
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Web;
+using System.Text.RegularExpressions;
 using BRITEZA.BLL;
 using BRITEZA.Model;
 using System.Runtime.CompilerServices;
@@ -18,7 +19,7 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return Global.ConfigObj.CompanyName;
             }
         }
 
@@ -29,7 +30,7 @@ namespace BRITEZA.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string ConvertDateToString(DateTime oo)
         {
-            return null;
+            return oo.ToString("yyyy-MM-dd");
         }
 
         /// <summary>
@@ -38,7 +39,7 @@ namespace BRITEZA.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string SumDecimal(decimal d1, decimal d2)
         {
-            return null;
+            return (d1 + d2).ToString("0.00");
         }
         /// <summary>
         /// 相加求和
@@ -46,7 +47,7 @@ namespace BRITEZA.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string SumDecimal(string s1, string s2)
         {
-            return null;
+            return SumDecimal(ZdClass.DecimalParse(s1), ZdClass.DecimalParse(s2));
         }
 
         /// <summary>
@@ -55,7 +56,8 @@ namespace BRITEZA.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string ConvertDateToString(string date)
         {
-            return null;
+            DateTime value;
+            return DateTime.TryParse(date, out value) ? ConvertDateToString(value) : "";
         }
 
         /// <summary>
@@ -64,12 +66,12 @@ namespace BRITEZA.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string ConvertToString(object oo)
         {
-            return null;
+            return ZdClass.Object2String(oo);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string ConvertDecimalToString(decimal d)
         {
-            return null;
+            return d.ToString("0.00");
         }
 
         /// <summary>
@@ -78,7 +80,7 @@ namespace BRITEZA.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetContent(DataTable dt, string columnName)
         {
-            return null;
+            return dt.Rows.Count == 0 ? "" : ConvertToString(dt.Rows[0][columnName]);
         }
 
         #region 读取身份证号码相关信息 以年龄
@@ -89,7 +91,10 @@ namespace BRITEZA.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetNianLing(DateTime dtBirthday)
         {
-            return null;
+            int age = DateTime.Today.Year - dtBirthday.Year;
+            if (DateTime.Today < dtBirthday.AddYears(age))
+                age--;
+            return age.ToString();
         }
 
         /// <summary>
@@ -98,7 +103,8 @@ namespace BRITEZA.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetNianLing(string identityCard)
         {
-            return null;
+            string birthday = GetShengRi(identityCard);
+            return birthday == "" ? "" : GetNianLing(DateTime.Parse(birthday));
         }
 
         /// <summary>
@@ -107,7 +113,15 @@ namespace BRITEZA.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetShengRi(string identityCard)
         {
-            return null;
+            string date;
+            if (identityCard != null && identityCard.Length == 18)
+                date = identityCard.Substring(6, 8);
+            else if (identityCard != null && identityCard.Length == 15)
+                date = "19" + identityCard.Substring(6, 6);
+            else
+                return "";
+            DateTime birthday;
+            return DateTime.TryParseExact(date, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out birthday) ? ConvertDateToString(birthday) : "";
         }
 
         #endregion
@@ -117,7 +131,7 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return ConvertDateToString(ZdClass.GetDateTime());
             }
         }
 
@@ -126,7 +140,7 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return ConvertDateToString(DateTime.Now);
             }
         }
 
@@ -142,25 +156,25 @@ namespace BRITEZA.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string Replace(string ss, string olds, string news)
         {
-            return null;
+            return ss.Replace(olds, news);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string UrlPathEncode(string input)
         {
-            return null;
+            return HttpUtility.UrlPathEncode(input);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string UrlEncode(string s)
         {
-            return null;
+            return HttpUtility.UrlEncode(s);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetText(string s)
         {
-            return null;
+            return Regex.Replace(s ?? "", "<[^>]*>", "");
         }
 
         /// <summary>
@@ -169,7 +183,7 @@ namespace BRITEZA.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string CutString(string str, int len)
         {
-            return null;
+            return str.Length <= len ? str : str.Substring(0, Math.Max(len, 0));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -23,9 +23,7 @@ namespace BRITEZA.Common
         /// <returns></returns>
         public static DialogResult Alert(IWin32Window form, string strMessage)
         {
-            // Every dialog method returns DialogResult.None and shows nothing. Code that waits for
-            // OK or Yes will always take the "not confirmed" branch.
-            return DialogResult.None;
+            return Show(form, strMessage, ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
         /// <summary>
         /// 操作成功右边，右边弹出的消息框
@@ -36,7 +34,7 @@ namespace BRITEZA.Common
         /// <returns></returns>
         public static DialogResult Right(IWin32Window form, string title, string strMessage)
         {
-            return DialogResult.None;
+            return Show(form, strMessage, title, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         /// <summary>
         /// 操作成功右边
@@ -46,7 +44,7 @@ namespace BRITEZA.Common
         /// <returns></returns>
         public static DialogResult Right(IWin32Window form, string strMessage)
         {
-            return DialogResult.None;
+            return Right(form, ProductName, strMessage);
         }
         /// <summary>
         /// 消息框指明标题
@@ -56,7 +54,7 @@ namespace BRITEZA.Common
         /// <returns></returns>
         public static DialogResult Alert(IWin32Window form, string title, string strMessage)
         {
-            return DialogResult.None;
+            return Show(form, strMessage, title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
         /// <summary>
         /// 错误信息框
@@ -66,7 +64,7 @@ namespace BRITEZA.Common
         /// <returns></returns>
         public static DialogResult Error(IWin32Window form, string strMessage)
         {
-            return DialogResult.None;
+            return Show(form, strMessage, ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         /// <summary>
         /// 询问信息框
@@ -76,7 +74,7 @@ namespace BRITEZA.Common
         /// <returns></returns>
         public static DialogResult Question(IWin32Window form, string strMessage)
         {
-            return DialogResult.None;
+            return Show(form, strMessage, ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         }
         /// <summary>
         /// 确认框
@@ -86,7 +84,7 @@ namespace BRITEZA.Common
         /// <returns></returns>
         public static DialogResult Confirm(IWin32Window form, string strMessage)
         {
-            return DialogResult.None;
+            return Confirm(form, ProductName, strMessage);
         }
         /// <summary>
         /// 确认框
@@ -96,7 +94,7 @@ namespace BRITEZA.Common
         /// <returns></returns>
         public static DialogResult Confirm(IWin32Window form, string title, string strMessage)
         {
-            return DialogResult.None;
+            return Show(form, strMessage, title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
         }
 
         /// <summary>
@@ -107,7 +105,7 @@ namespace BRITEZA.Common
         /// <returns>对话框处理结果</returns>
         public static DialogResult Show(IWin32Window form, string strMessage)
         {
-            return DialogResult.None;
+            return Show(form, strMessage, ProductName, MessageBoxButtons.OK, MessageBoxIcon.None);
         }
         /// <summary>
         /// 消息框
@@ -120,15 +118,11 @@ namespace BRITEZA.Common
         /// <returns></returns>
         public static DialogResult Show(IWin32Window form, string strMessage, string strTitle, MessageBoxButtons buttons, MessageBoxIcon icons)
         {
-            return DialogResult.None;
+            return MessageBox.Show(form, strMessage, strTitle, buttons, icons);
         }
         #endregion
 
 
-        /// <summary>
-        /// Stays empty because the setter discards the value and the getter returns null instead of
-        /// this field. Titles built from ProductName must therefore handle null.
-        /// </summary>
         private static string productName = "";
         /// <summary>
         /// 获取产品名称，比如消息框的标题。
@@ -137,10 +131,11 @@ namespace BRITEZA.Common
         {
             get
             {
-                return null;
+                return productName;
             }
             set
             {
+                productName = value;
             }
         }
 

@@ -3,6 +3,8 @@ using System.Windows.Forms;
 using BRITEZA.BLL;
 using BRITEZA.Model;
 using System.Runtime.CompilerServices;
+using System.Data.SqlClient;
+using Maticsoft.DBUtility;
 
 
 namespace BRITEZA.Common
@@ -61,7 +63,9 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                if (_Current == null)
+                    _Current = new ZDContext();
+                return _Current;
             }
         }
 
@@ -70,11 +74,12 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return _Workspace;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _Workspace = value;
             }
         }
 
@@ -83,11 +88,12 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return _LoginForm;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _LoginForm = value;
             }
         }
 
@@ -96,11 +102,12 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return _Account;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _Account = value;
             }
         }
 
@@ -109,11 +116,12 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return _User;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _User = value;
             }
         }
 
@@ -125,7 +133,7 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                return _User == null ? 0 : _User.userId;
             }
         }
 
@@ -137,7 +145,7 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(DateTime);
+                return _Account == null ? default(DateTime) : _Account.startDate;
             }
         }
 
@@ -146,11 +154,12 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(DateTime);
+                return _BusinessTime;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _BusinessTime = value;
             }
         }
 
@@ -160,12 +169,16 @@ namespace BRITEZA.Common
             return null;
         }
 
+        /// <summary>
+        /// 注册码 RegCodeString 是否有效
+        /// </summary>
         public bool IsRegester
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                _IsRegester = checkRegCode() ? 1 : 0;
+                return _IsRegester == 1;
             }
         }
 
@@ -174,7 +187,7 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return _UserType;
             }
         }
 
@@ -184,13 +197,18 @@ namespace BRITEZA.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool checkRegCode()
         {
-            return true;
+            return checkRegCode(RegCodeString);
         }
 
+        /// <summary>
+        /// 注册码与保存的起止日期、数量和单位算出的相符，且当前日期在有效期内
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool checkRegCode(string regCode)
         {
-            return true;
+            if (string.IsNullOrEmpty(regCode) || regCode != getRegkey(validStartTime, validEndTime, _countNumber, _RegCodeCompanyName))
+                return false;
+            return GetMaxDateTime.Date >= validStartTime.Date && GetMaxDateTime.Date <= validEndTime.Date;
         }
 
         public DateTime ValidStartTime
@@ -198,11 +216,12 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(DateTime);
+                return validStartTime;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                validStartTime = value;
             }
         }
 
@@ -211,11 +230,12 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return _RegCodeCompanyName;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _RegCodeCompanyName = value;
             }
         }
 
@@ -224,11 +244,12 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return _UserName;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _UserName = value;
             }
         }
 
@@ -237,32 +258,36 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(DateTime);
+                return validEndTime;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                validEndTime = value;
             }
         }
 
         /// <summary>
-        /// Private and get-only, so only this class can read it.
+        /// 当前时间和上次登录时间中较晚的一个，防止把系统时间往回调
         /// </summary>
         private DateTime GetMaxDateTime
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(DateTime);
+                return DateTime.Now > _LastLoginTime ? DateTime.Now : _LastLoginTime;
             }
         }
 
+        /// <summary>
+        /// 未注册，或离到期不超过 ZdClass.AlertCount 天时提示
+        /// </summary>
         public bool IsShowWarningMessage
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return !IsRegester || (validEndTime - GetMaxDateTime).TotalDays <= ZdClass.AlertCount;
             }
         }
 
@@ -271,11 +296,12 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return _RegCodeString;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _RegCodeString = value;
             }
         }
 
@@ -287,19 +313,19 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return _ChmHelp;
             }
         }
 
         /// <summary>
-        /// Get-only int.
+        /// 有效期的天数
         /// </summary>
         public int MaxAllowedDays
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                return (validEndTime.Date - validStartTime.Date).Days;
             }
         }
 
@@ -308,11 +334,12 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(DateTime);
+                return _InstallTime;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _InstallTime = value;
             }
         }
 
@@ -321,11 +348,12 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(DateTime);
+                return _LastLoginTime;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _LastLoginTime = value;
             }
         }
 
@@ -334,24 +362,30 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                return _countNumber;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _countNumber = value;
             }
         }
 
+        /// <summary>
+        /// 从有效期开始已用的天数
+        /// </summary>
         public int HaveUsedDates
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                _HaveUsedDates = (GetMaxDateTime.Date - validStartTime.Date).Days;
+                return _HaveUsedDates;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _HaveUsedDates = value;
             }
         }
 
@@ -362,11 +396,23 @@ namespace BRITEZA.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdateRegkey(string regkey, bool isChanged)
         {
+            RegCodeString = regkey;
+            if (isChanged)
+            {
+                configuration config = Global.ConfigObj;
+                config["RegCode"] = new appSettings("RegCode", regkey);
+                config["RegStartTime"] = new appSettings("RegStartTime", validStartTime.ToString("yyyy-MM-dd"));
+                config["RegEndTime"] = new appSettings("RegEndTime", validEndTime.ToString("yyyy-MM-dd"));
+                config["RegCount"] = new appSettings("RegCount", _countNumber.ToString());
+                config["RegCompanyName"] = new appSettings("RegCompanyName", _RegCodeCompanyName);
+                Global.SaveConfig(config);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdateRegkey(string regkey)
         {
+            UpdateRegkey(regkey, true);
         }
 
         /// <summary>
@@ -377,6 +423,13 @@ namespace BRITEZA.Common
         public void UpdateRegkey(string regkey, DateTime dtStart, DateTime dtEnd, int recorderNum, string companyName,
             bool isChanged, bool isUpdateAllSn)
         {
+            ValidStartTime = dtStart;
+            ValidEndTime = dtEnd;
+            CountNumber = recorderNum;
+            RegCodeCompanyName = companyName;
+            UpdateRegkey(regkey, isChanged);
+            if (isChanged && isUpdateAllSn)
+                DbHelperSQL.ExecuteSql("update zd_account set sn=@sn", new SqlParameter("@sn", regkey));
         }
 
         /// <summary>
@@ -386,7 +439,7 @@ namespace BRITEZA.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string getRegkey(DateTime dtStart, DateTime dtEnd, int recorderNum, string companyName)
         {
-            return null;
+            return ZdClass.GetMD5(dtStart.ToString("yyyy-MM-dd") + dtEnd.ToString("yyyy-MM-dd") + recorderNum + companyName);
         }
     }
 }
