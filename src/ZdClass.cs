@@ -206,8 +206,10 @@ public class ZdClass
     public  static string GetParentCode(string input)
     {
         int grade = CodeGrade(input, "CodeRule");
-        if (grade <= 1)
-            return grade == 1 ? "" : null;
+        if (grade == 0)
+            return null;
+        if (grade == 1)
+            return "";
         return input.Substring(0, CodeLengths("CodeRule")[grade - 2]);
     }
 
@@ -701,12 +703,13 @@ public class ZdClass
         string parent = GetParentCode(code);
         if (string.IsNullOrEmpty(parent))
             return parent;
-        bool found = DbHelperSQL.Exists("select count(*) from " + tableName + " where " + columnName + "=@code", new SqlParameter("@code", parent));
-        return found ? parent : null;
+        if (!DbHelperSQL.Exists("select count(*) from " + tableName + " where " + columnName + "=@code", new SqlParameter("@code", parent)))
+            return null;
+        return parent;
     }
 
     /// <summary>
-    /// Fixed to the bd_account table and its codeCode column. The grade and result come from
+    /// Fixed to the bd_account table and its codeCode column. The grade and null result come from
     /// GetParentCodeByCode.
     /// </summary>
     public static string GetParentCodeOfCode(string code, out int grade)

@@ -39,7 +39,9 @@ namespace Maticsoft.DBUtility
         public static object GetSingle(string SQLString, params SqlParameter[] cmdParms)
         {
             object obj = Run(SQLString, cmdParms, cmd => cmd.ExecuteScalar());
-            return obj == null || obj is DBNull ? null : obj;
+            if (obj == null || obj is DBNull)
+                return null;
+            return obj;
         }
 
         public static DataSet Query(string SQLString, params SqlParameter[] cmdParms)

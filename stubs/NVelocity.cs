@@ -92,9 +92,8 @@ namespace NVelocity
                 if (m.Groups[1].Success)
                 {
                     int bodyStart = pos;
-                    IEnumerable items = write ? Resolve(context, m.Groups[2].Value) as IEnumerable : null;
-                    if (items is DataTable)
-                        items = ((DataTable)items).Rows;
+                    object list = write ? Resolve(context, m.Groups[2].Value) : null;
+                    IEnumerable items = list is DataTable ? ((DataTable)list).Rows : list as IEnumerable;
                     if (items != null && !(items is string))
                         foreach (object item in items)
                         {
@@ -128,7 +127,9 @@ namespace NVelocity
             if (target is DataRow)
             {
                 DataRow row = (DataRow)target;
-                return row.Table.Columns.Contains(name) ? row[name] : null;
+                if (!row.Table.Columns.Contains(name))
+                    return null;
+                return row[name];
             }
             if (target is IDictionary)
                 return ((IDictionary)target)[name];
@@ -137,7 +138,9 @@ namespace NVelocity
             if (property != null && property.GetIndexParameters().Length == 0)
                 return property.GetValue(target, null);
             FieldInfo field = target.GetType().GetField(name, flags);
-            return field == null ? null : field.GetValue(target);
+            if (field == null)
+                return null;
+            return field.GetValue(target);
         }
     }
 }

@@ -75,7 +75,9 @@ namespace BRITEZA
         public string GetValueByKey(string key)
         {
             appSettings item = this[key];
-            return item == null ? null : item.value;
+            if (item == null)
+                return null;
+            return item.value;
         }
 
         public appSettings this[string _name]

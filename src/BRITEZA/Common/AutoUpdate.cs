@@ -10,7 +10,8 @@ using System.Runtime.CompilerServices;
 namespace BRITEZA.Common
 {
     /// <summary>
-    /// 自动升级相关类。升级目录（UpdateUrl）下的版本列表 version.xml 是 DataSet 的 XML，表 Update 的每行有
+    /// 自动升级相关类
+    /// 升级目录（UpdateUrl）下的版本列表 version.xml 是 DataSet 的 XML，表 Update 的每行有
     /// Version、ProgramUrl（程序 zip）和 SqlUrl（升级脚本，可空），地址相对于升级目录。
     /// </summary>
     public class AutoUpdate
@@ -96,7 +97,8 @@ namespace BRITEZA.Common
         }
 
         /// <summary>
-        /// 解压文件，覆盖已有的文件
+        /// 解压文件
+        /// 覆盖已有的文件
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void UnZIP(string filePath, string outPath)

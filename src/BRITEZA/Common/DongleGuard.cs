@@ -182,7 +182,9 @@ namespace BRITEZA.Common
         {
             byte[] output = new byte[md5Length];
             Rtn = NTKeyApi.NT3DESDecrypt(handle, des密钥, iv, pBuffer, output);
-            return Rtn == 0 ? ConvertoByteToString(output) : null;
+            if (Rtn != 0)
+                return null;
+            return ConvertoByteToString(output);
         }
         /// <summary>
         /// 读取加密狗 从指定的Address地址开始，读取到指定的长度
@@ -195,7 +197,9 @@ namespace BRITEZA.Common
         {
             byte[] buffer = new byte[length];
             Rtn = NTKeyApi.NTRead(handle, address, length, buffer);
-            return Rtn == 0 ? buffer : null;
+            if (Rtn != 0)
+                return null;
+            return buffer;
         }
         /// <summary>
         /// 声明数组长度
@@ -217,7 +221,9 @@ namespace BRITEZA.Common
             startIndex = 0;
             for (int j = 0; j < i; j++)
                 startIndex += HsSize.ContainsKey(j) ? (int)HsSize[j] : 0;
-            return HsSize.ContainsKey(i) ? (int)HsSize[i] : 0;
+            if (!HsSize.ContainsKey(i))
+                return 0;
+            return (int)HsSize[i];
         }
         /// <summary>
         /// 消息类别

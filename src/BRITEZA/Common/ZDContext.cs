@@ -133,7 +133,9 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return _User == null ? 0 : _User.userId;
+                if (_User == null)
+                    return 0;
+                return _User.userId;
             }
         }
 
@@ -145,7 +147,9 @@ namespace BRITEZA.Common
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return _Account == null ? default(DateTime) : _Account.startDate;
+                if (_Account == null)
+                    return default(DateTime);
+                return _Account.startDate;
             }
         }
 
