@@ -63,11 +63,14 @@ namespace Maticsoft.DBUtility
         static T Run<T>(string sql, SqlParameter[] cmdParms, Func<SqliteCommand, T> work)
         {
             SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(connectionString);
-            string file = MasterFile(builder);
-            if (MasterTable.IsMatch(sql))
-                sql = MasterTable.Replace(sql, "sysdatabases");
-            else if (builder.InitialCatalog != "" && !builder.InitialCatalog.Equals("master", StringComparison.OrdinalIgnoreCase))
+            string file;
+            if (!MasterTable.IsMatch(sql) && builder.InitialCatalog != "" && !builder.InitialCatalog.Equals("master", StringComparison.OrdinalIgnoreCase))
                 file = DatabaseFile(builder.InitialCatalog);
+            else
+            {
+                sql = MasterTable.Replace(sql, "sysdatabases");
+                file = MasterFile(builder);
+            }
             using (SqliteConnection conn = Open(file))
             using (SqliteCommand cmd = conn.CreateCommand())
             {
@@ -128,6 +131,14 @@ namespace Maticsoft.DBUtility
             return file;
         }
 
+        /// <summary>
+        /// A new database's file when the statement names none: beside the catalog.
+        /// </summary>
+        static string DefaultFile(string name)
+        {
+            return Path.Combine(Path.GetDirectoryName(MasterFile(new SqlConnectionStringBuilder(connectionString))), name + ".db");
+        }
+
         static void Register(string name, string file)
         {
             Run("INSERT OR REPLACE INTO master..sysdatabases (name, filename) VALUES (@name, @file)", new[] { new SqlParameter("@name", name), new SqlParameter("@file", file) }, cmd => cmd.ExecuteNonQuery());
@@ -148,14 +159,13 @@ namespace Maticsoft.DBUtility
         /// </summary>
         static bool RunDatabaseStatement(string sql, SqlParameter[] cmdParms)
         {
-            string folder = Path.GetDirectoryName(MasterFile(new SqlConnectionStringBuilder(connectionString)));
             Match m;
             if ((m = CreateDb.Match(sql)).Success)
             {
                 string name = m.Groups["db"].Value;
                 if (FindDatabase(name) != null)
                     throw new Exception("Database '" + name + "' already exists. Choose a different database name.");
-                string file = m.Groups["file"].Success ? ValueOf(m.Groups["file"].Value, cmdParms) : Path.Combine(folder, name + ".db");
+                string file = m.Groups["file"].Success ? ValueOf(m.Groups["file"].Value, cmdParms) : DefaultFile(name);
                 if (m.Groups["attach"].Success && !File.Exists(file))
                     throw new Exception("Unable to open the physical file \"" + file + "\".");
                 if (!m.Groups["attach"].Success && File.Exists(file))
@@ -174,7 +184,7 @@ namespace Maticsoft.DBUtility
             else if ((m = RestoreDb.Match(sql)).Success)
             {
                 string name = m.Groups["db"].Value;
-                string file = m.Groups["to"].Success ? ValueOf(m.Groups["to"].Value, cmdParms) : FindDatabase(name) ?? Path.Combine(folder, name + ".db");
+                string file = m.Groups["to"].Success ? ValueOf(m.Groups["to"].Value, cmdParms) : FindDatabase(name) ?? DefaultFile(name);
                 if (FindDatabase(name) != null && !Regex.IsMatch(sql, @"\bREPLACE\b", RegexOptions.IgnoreCase))
                     throw new Exception("The database '" + name + "' already exists. Use WITH REPLACE to overwrite it.");
                 File.Copy(ValueOf(m.Groups["file"].Value, cmdParms), file, true);
