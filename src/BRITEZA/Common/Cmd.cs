@@ -12,10 +12,10 @@ namespace BRITEZA.Common
 		public Cmd()
 		{
 		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		/// <summary>
 		/// 运行程序并等待结束，退出码为 0 时返回 true
 		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool RunCmd(string cmdExe, string cmdStr)
 		{
 			try
