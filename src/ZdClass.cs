@@ -69,11 +69,11 @@ public class ZdClass
             get { return realName; }
             set { realName = value; }
         }
-        string dateTables;
+        string dataTables;
         public string DataTables
         {
-            get { return dateTables; }
-            set { dateTables = value; }
+            get { return dataTables; }
+            set { dataTables = value; }
         }
         DateTime billDate;
         public DateTime BillDate
