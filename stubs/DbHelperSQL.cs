@@ -49,7 +49,7 @@ namespace Maticsoft.DBUtility
             return Run(SQLString, cmdParms, cmd =>
             {
                 DataSet ds = new DataSet();
-                new SqliteDataAdapter((SqliteCommand)cmd).Fill(ds, "ds");
+                new SqliteDataAdapter(cmd).Fill(ds, "ds");
                 return ds;
             });
         }

@@ -172,7 +172,7 @@ namespace NVelocity.App
         {
             object path;
             properties.TryGetValue(NVelocity.Runtime.RuntimeConstants.FILE_RESOURCE_LOADER_PATH, out path);
-            return new Template(File.ReadAllText(Path.Combine(Convert.ToString(path) ?? "", name), Encoding.UTF8));
+            return new Template(File.ReadAllText(Path.Combine(Convert.ToString(path), name), Encoding.UTF8));
         }
     }
 }
